@@ -32,7 +32,7 @@ namespace Doom3Scripter
             {
                 e.Handled = true;
                 // Shows the hint 20 pixels above the box for 0xbb8 = 3000 ms.
-                this.toolTip1.Show("You can only enter:\n\"1\", \"2\", \"3\", \"4\", \"5\", \"6\", \"7\", \"9\", \"0\",\n\".\", \"-\", and spaces!\n", this.ValueNum, 0, -20, 0xbb8);
+                this.toolTip1.Show("You can only enter:\n\"1\", \"2\", \"3\", \"4\", \"5\", \"6\", \"7\", \"8\", \"9\", \"0\",\n\".\", \"-\", and spaces!\n", this.ValueNum, 0, -20, 0xbb8);
             }
             else
             {
