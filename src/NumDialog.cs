@@ -31,8 +31,8 @@ namespace Doom3Scripter
             if ((char.IsNumber(e.KeyChar) == false) & (e.KeyChar != '\b') & (e.KeyChar != '.') & (e.KeyChar != ' ') & (e.KeyChar != '-'))
             {
                 e.Handled = true;
-                // Shows the hint 20 pixels above the box for 0xbb8 = 3000 ms.
-                this.toolTip1.Show("You can only enter:\n\"1\", \"2\", \"3\", \"4\", \"5\", \"6\", \"7\", \"8\", \"9\", \"0\",\n\".\", \"-\", and spaces!\n", this.ValueNum, 0, -20, 0xbb8);
+                // Shows the hint 20 pixels above the box for 3000 ms.
+                this.toolTip1.Show("You can only enter:\n\"1\", \"2\", \"3\", \"4\", \"5\", \"6\", \"7\", \"8\", \"9\", \"0\",\n\".\", \"-\", and spaces!\n", this.ValueNum, 0, -20, 3000);
             }
             else
             {
@@ -70,24 +70,24 @@ namespace Doom3Scripter
             this.HelpButton1 = new Button();
             base.SuspendLayout();
             this.ValueNum.CharacterCasing = CharacterCasing.Lower;
-            this.ValueNum.Location = new Point(0x47, 0x24);
+            this.ValueNum.Location = new Point(71, 36);
             this.ValueNum.Name = "ValueNum";
             this.ValueNum.ScrollBars = ScrollBars.Vertical;
-            this.ValueNum.Size = new Size(0xc6, 20);
+            this.ValueNum.Size = new Size(198, 20);
             this.ValueNum.TabIndex = 0;
             this.ValueNum.TextAlign = HorizontalAlignment.Center;
             this.ValueNum.WordWrap = false;
             this.ValueNum.KeyPress += new KeyPressEventHandler(this.check);
             this.TextDesN.AutoSize = true;
-            this.TextDesN.Location = new Point(0x30, 9);
+            this.TextDesN.Location = new Point(48, 9);
             this.TextDesN.Name = "TextDesN";
-            this.TextDesN.Size = new Size(0x70, 13);
+            this.TextDesN.Size = new Size(112, 13);
             this.TextDesN.TabIndex = 1;
             this.TextDesN.Text = "Enter A Number Value";
             this.CancelButton2.DialogResult = DialogResult.Cancel;
-            this.CancelButton2.Location = new Point(0xb9, 0x3e);
+            this.CancelButton2.Location = new Point(185, 62);
             this.CancelButton2.Name = "CancelButton2";
-            this.CancelButton2.Size = new Size(0x4b, 0x17);
+            this.CancelButton2.Size = new Size(75, 23);
             this.CancelButton2.TabIndex = 3;
             this.CancelButton2.Text = "Cancel";
             this.toolTip1.SetToolTip(this.CancelButton2, "Cancel The Value/Command");
@@ -95,17 +95,17 @@ namespace Doom3Scripter
             this.CancelButton2.Click += new EventHandler(this.close);
             this.AcceptButton2.DialogResult = DialogResult.OK;
             this.AcceptButton2.Font = new Font("Microsoft Sans Serif", 8.25f, FontStyle.Underline, GraphicsUnit.Point, 0);
-            this.AcceptButton2.Location = new Point(0x10a, 0x3e);
+            this.AcceptButton2.Location = new Point(266, 62);
             this.AcceptButton2.Name = "AcceptButton2";
-            this.AcceptButton2.Size = new Size(0x4b, 0x17);
+            this.AcceptButton2.Size = new Size(75, 23);
             this.AcceptButton2.TabIndex = 4;
             this.AcceptButton2.Text = "Accept";
             this.toolTip1.SetToolTip(this.AcceptButton2, "Done!");
             this.AcceptButton2.UseVisualStyleBackColor = true;
             this.HelpButton1.Font = new Font("Microsoft Sans Serif", 6.25f, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.HelpButton1.Location = new Point(12, 0x41);
+            this.HelpButton1.Location = new Point(12, 65);
             this.HelpButton1.Name = "HelpButton1";
-            this.HelpButton1.Size = new Size(50, 0x14);
+            this.HelpButton1.Size = new Size(50, 20);
             this.HelpButton1.TabIndex = 5;
             this.HelpButton1.Text = "Help";
             this.toolTip1.SetToolTip(this.HelpButton1, "More info for what to do.");
@@ -113,7 +113,7 @@ namespace Doom3Scripter
             this.HelpButton1.Click += new EventHandler(this.help_me);
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x161, 0x5e);
+            base.ClientSize = new Size(353, 94);
             base.Controls.Add(this.HelpButton1);
             base.Controls.Add(this.AcceptButton2);
             base.Controls.Add(this.CancelButton2);

@@ -83,7 +83,7 @@ namespace Doom3Scripter
             this.MovePlayerItem.Click += new EventHandler(this.move_player);
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x280, 0x1e0);
+            base.ClientSize = new Size(640, 480);
             base.Controls.Add(this.ScriptText);
             base.Controls.Add(this.menuStrip1);
             base.MainMenuStrip = this.menuStrip1;
