@@ -28,7 +28,7 @@ namespace Doom3Scripter
         {
             // Backspace passes so the user can still delete. Dots, minus signs and spaces pass for
             // decimals, negatives and several values. Every other key is swallowed.
-            if ((char.IsNumber(e.KeyChar) == false) & (e.KeyChar != '\b') & (e.KeyChar != '.') & (e.KeyChar != ' ') & (e.KeyChar != '-'))
+            if (!char.IsNumber(e.KeyChar) && (e.KeyChar != '\b') && (e.KeyChar != '.') && (e.KeyChar != ' ') && (e.KeyChar != '-'))
             {
                 e.Handled = true;
                 // Shows the hint 20 pixels above the box for 3000 ms.
